@@ -912,4 +912,16 @@ namespace AxPerfectPMLib
             this.hitCol = hitCol;
         }
     }
+    
+    public delegate void _IPMGridEvents_OnDrawNodeEventHandler(object sender, _IPMGridEvents_OnDrawNodeEvent e);
+    
+    public delegate void _IPMGridEvents_OnStartEditNodeEventHandler(object sender, _IPMGridEvents_OnStartEditNodeEvent e);
+    
+    public delegate void _IPMGridEvents_OnEndEditNodeEventHandler(object sender, _IPMGridEvents_OnEndEditNodeEvent e);
+    
+    public delegate void _IPMGridEvents_OnDrawHeaderColEventHandler(object sender, _IPMGridEvents_OnDrawHeaderColEvent e);
+    
+    public delegate void _IPMGridEvents_OnLButtonDownEventHandler(object sender, _IPMGridEvents_OnLButtonDownEvent e);
+    
+    public delegate void _IPMGridEvents_OnLButtonDblClkEventHandler(object sender, _IPMGridEvents_OnLButtonDblClkEvent e);
 }

@@ -288,6 +288,8 @@ namespace PerfectPMLib {
         [DispId(15)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IterateTreeNodeRecursive([In, MarshalAs(UnmanagedType.BStr)] string bstrReason);
+        public virtual extern event _IPMDocumentEvents_OnIterateTreeNodeRecursiveEventHandler OnIterateTreeNodeRecursive;
+        public virtual extern event _IPMDocumentEvents_OnNodeSelectChangedEventHandler OnNodeSelectChanged;
     }
 
     [Guid("896FF82A-A41B-425A-BC50-DEA8FD17E489")]

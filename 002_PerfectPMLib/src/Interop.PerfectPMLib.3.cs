@@ -105,6 +105,26 @@ namespace PerfectPMLib
     [SpecialName]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void set_GanttBarMetrics([In] tagPMGanttBarMetrics Type, [In] short pVal);
+
+    public virtual extern event _IPMGanttEvents_OnDrawHeaderTimeLineEventHandler OnDrawHeaderTimeLine;
+
+    public virtual extern event _IPMGanttEvents_OnDrawNodeEventHandler OnDrawNode;
+
+    public virtual extern event _IPMGanttEvents_OnDrawNodeSpriteEventHandler OnDrawNodeSprite;
+
+    public virtual extern event _IPMGanttEvents_OnDrawLogicLineEventHandler OnDrawLogicLine;
+
+    public virtual extern event _IPMGanttEvents_OnLButtonDownEventHandler OnLButtonDown;
+
+    public virtual extern event _IPMGanttEvents_OnLButtonDblClkEventHandler OnLButtonDblClk;
+
+    public virtual extern event _IPMGanttEvents_OnMouseMoveEventHandler OnMouseMove;
+
+    public virtual extern event _IPMGanttEvents_OnShowTooltipEventHandler OnShowTooltip;
+
+    public virtual extern event _IPMGanttEvents_OnCustomDrawEventHandler OnCustomDraw;
+
+    public virtual extern event _IPMGanttEvents_OnPostDrawNodeSpriteEventHandler OnPostDrawNodeSprite;
   }
 
   [ComImport]
@@ -155,9 +175,30 @@ namespace PerfectPMLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetThisPtr([In] ref int pThis);
 
+    [DispId(2)]
+    public virtual extern PMDocument PMDocument { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [param: In] [param: MarshalAs(UnmanagedType.Interface)] set; }
+
+    [DispId(3)]
+    public virtual extern IPMGridHeader PMGridHeader { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] [param: In] [param: MarshalAs(UnmanagedType.Interface)] set; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(4)]
     public virtual extern void UpdateWindow([In] int nReserved);
+
+    [DispId(5)]
+    [ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint Background { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(5)] [return: ComAliasName("stdole.OLE_COLOR")] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(5)] [param: In] [param: ComAliasName("stdole.OLE_COLOR")] set; }
+
+    [SpecialName]
+    [DispId(6)]
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint get_LevelFillColor([In] short nLevel, [In] tagPMColorFilledPosition clrPos);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [SpecialName]
+    [DispId(6)]
+    public virtual extern void set_LevelFillColor([In] short nLevel, [In] tagPMColorFilledPosition clrPos, [In] [ComAliasName("stdole.OLE_COLOR")] uint pVal);
 
     /// <summary>
     /// Colours cross as OLE_COLOR in a uint, not System.Drawing.Color. A caller converting from a
@@ -219,6 +260,52 @@ namespace PerfectPMLib
     [SpecialName]
     [DispId(11)]
     public virtual extern void set_GeneralFillColor([In] tagPMColorFilledPosition clrPos, [In] [ComAliasName("stdole.OLE_COLOR")] uint pVal);
+
+    [DispId(12)]
+    [ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint GeneralTextColor { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(12)] [return: ComAliasName("stdole.OLE_COLOR")] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(12)] [param: In] [param: ComAliasName("stdole.OLE_COLOR")] set; }
+
+    [DispId(13)]
+    public virtual extern string GeneralFontFamily { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(13)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(13)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+    [DispId(14)]
+    public virtual extern short GeneralFontSize { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(14)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(14)] [param: In] set; }
+
+    [DispId(15)]
+    public virtual extern tagPMFontStyle GeneralFontStyle { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(15)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(15)] [param: In] set; }
+
+    [DispId(16)]
+    public virtual extern short LevelIndent { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(16)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(16)] [param: In] set; }
+
+    [DispId(17)]
+    public virtual extern tagPMGridStyle GridStyle { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(17)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(17)] [param: In] set; }
+
+    [DispId(18)]
+    [ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint GridLineColor { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(18)] [return: ComAliasName("stdole.OLE_COLOR")] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(18)] [param: In] [param: ComAliasName("stdole.OLE_COLOR")] set; }
+
+    [DispId(19)]
+    [ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint SelectFillColor { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(19)] [return: ComAliasName("stdole.OLE_COLOR")] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(19)] [param: In] [param: ComAliasName("stdole.OLE_COLOR")] set; }
+
+    [DispId(20)]
+    [ComAliasName("stdole.OLE_COLOR")]
+    public virtual extern uint SelectTextColor { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(20)] [return: ComAliasName("stdole.OLE_COLOR")] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(20)] [param: In] [param: ComAliasName("stdole.OLE_COLOR")] set; }
+
+    [DispId(21)]
+    public virtual extern bool ShowVertScrollBar { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(21)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(21)] [param: In] set; }
+
+    public virtual extern event _IPMGridEvents_OnDrawNodeEventHandler OnDrawNode;
+
+    public virtual extern event _IPMGridEvents_OnStartEditNodeEventHandler OnStartEditNode;
+
+    public virtual extern event _IPMGridEvents_OnEndEditNodeEventHandler OnEndEditNode;
+
+    public virtual extern event _IPMGridEvents_OnDrawHeaderColEventHandler OnDrawHeaderCol;
+
+    public virtual extern event _IPMGridEvents_OnLButtonDownEventHandler OnLButtonDown;
+
+    public virtual extern event _IPMGridEvents_OnLButtonDblClkEventHandler OnLButtonDblClk;
   }
 
   [ClassInterface(ClassInterfaceType.None)]

@@ -4,6 +4,27 @@ using System.Runtime.InteropServices;
 
 namespace PerfectPMLib
 {
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+	[Guid("B83E3E7E-A7E5-469D-BFD5-12CB5ADA9F72")]
+	[ComImport]
+	public interface IPMADOAdapter
+	{
+		[DispId(4)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void LoadData([In] [MarshalAs(UnmanagedType.Interface)] _Recordset rs, [In] tagPMNodeType nodeType);
+	}
+
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+	[Guid("FE435D9E-AAFB-4BF0-B48E-27A8A96A450C")]
+	[ComImport]
+	public interface IPMColor
+	{
+		[DispId(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void GetThisPtr([In] ref int pThis);
+	}
+
 	/// <summary>
 	/// FDual means callers may bind through the vtable, so the order of members in each interface
 	/// must match the type library exactly; reordering, inserting or removing a method shifts every
@@ -233,9 +254,59 @@ namespace PerfectPMLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void GetThisPtr([In] ref int pThis);
 
+		[DispId(2)]
+		PMDocument PMDocument
+		{
+			[DispId(2)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			set;
+		}
+
+		[DispId(3)]
+		IPMGridHeader PMGridHeader
+		{
+			[DispId(3)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+			[DispId(3)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Interface)]
+			set;
+		}
+
 		[DispId(4)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void UpdateWindow([In] int nReserved);
+
+		[DispId(5)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint Background
+		{
+			[DispId(5)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: ComAliasName("stdole.OLE_COLOR")]
+			get;
+			[DispId(5)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: ComAliasName("stdole.OLE_COLOR")]
+			set;
+		}
+
+		[DispId(6)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		[SpecialName]
+		[return: ComAliasName("stdole.OLE_COLOR")]
+		uint get_LevelFillColor([In] short nLevel, [In] tagPMColorFilledPosition clrPos);
+
+		[DispId(6)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		[SpecialName]
+		void set_LevelFillColor([In] short nLevel, [In] tagPMColorFilledPosition clrPos, [In] [ComAliasName("stdole.OLE_COLOR")] uint pVal);
 
 		/// <summary>
 		/// OLE_COLOR is carried as a uint; an RGB colour is packed as 0x00BBGGRR, so pure red is
@@ -303,6 +374,140 @@ namespace PerfectPMLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[SpecialName]
 		void set_GeneralFillColor([In] tagPMColorFilledPosition clrPos, [In] [ComAliasName("stdole.OLE_COLOR")] uint pVal);
+
+		[DispId(12)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint GeneralTextColor
+		{
+			[DispId(12)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: ComAliasName("stdole.OLE_COLOR")]
+			get;
+			[DispId(12)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: ComAliasName("stdole.OLE_COLOR")]
+			set;
+		}
+
+		[DispId(13)]
+		string GeneralFontFamily
+		{
+			[DispId(13)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[DispId(13)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		[DispId(14)]
+		short GeneralFontSize
+		{
+			[DispId(14)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[DispId(14)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		[DispId(15)]
+		tagPMFontStyle GeneralFontStyle
+		{
+			[DispId(15)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[DispId(15)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		[DispId(16)]
+		short LevelIndent
+		{
+			[DispId(16)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[DispId(16)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		[DispId(17)]
+		tagPMGridStyle GridStyle
+		{
+			[DispId(17)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[DispId(17)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		[DispId(18)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint GridLineColor
+		{
+			[DispId(18)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: ComAliasName("stdole.OLE_COLOR")]
+			get;
+			[DispId(18)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: ComAliasName("stdole.OLE_COLOR")]
+			set;
+		}
+
+		[DispId(19)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint SelectFillColor
+		{
+			[DispId(19)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: ComAliasName("stdole.OLE_COLOR")]
+			get;
+			[DispId(19)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: ComAliasName("stdole.OLE_COLOR")]
+			set;
+		}
+
+		[DispId(20)]
+		[ComAliasName("stdole.OLE_COLOR")]
+		uint SelectTextColor
+		{
+			[DispId(20)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[return: ComAliasName("stdole.OLE_COLOR")]
+			get;
+			[DispId(20)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			[param: ComAliasName("stdole.OLE_COLOR")]
+			set;
+		}
+
+		[DispId(21)]
+		bool ShowVertScrollBar
+		{
+			[DispId(21)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[DispId(21)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
 	}
 
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]

@@ -76,6 +76,27 @@ namespace PerfectPMLib
         #region "IDisposable"
 
         /// <summary>
+        /// Unadvises every sink still listed and releases the connection point; with nothing added
+        /// there is nothing to undo.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IPMADOAdapterEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs the finalizer logic once, then stops the GC from running it again.
         /// </summary>
         public void Dispose()

@@ -164,6 +164,18 @@ namespace PerfectPMLib
             }
         }
 
+        event _IPMDocumentEvents_OnIterateTreeNodeRecursiveEventHandler _IPMDocumentEvents_Event.OnIterateTreeNodeRecursive
+        {
+            add { this.add_OnIterateTreeNodeRecursive(value); }
+            remove { this.remove_OnIterateTreeNodeRecursive(value); }
+        }
+
+        event _IPMDocumentEvents_OnNodeSelectChangedEventHandler _IPMDocumentEvents_Event.OnNodeSelectChanged
+        {
+            add { this.add_OnNodeSelectChanged(value); }
+            remove { this.remove_OnNodeSelectChanged(value); }
+        }
+
         #endregion
 
 
@@ -181,6 +193,27 @@ namespace PerfectPMLib
 
 
         #region "IDisposable"
+
+        /// <summary>
+        /// Unadvises every sink still listed and releases the connection point; with nothing added
+        /// there is nothing to undo.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IPMDocumentEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
 
         /// <summary>
         /// The cleanup runs once, through the explicit call here, and not again by the GC.

@@ -470,6 +470,66 @@ namespace PerfectPMLib
 			}
 		}
 
+		event _IPMGanttEvents_OnDrawHeaderTimeLineEventHandler _IPMGanttEvents_Event.OnDrawHeaderTimeLine
+		{
+			add { add_OnDrawHeaderTimeLine(value); }
+			remove { remove_OnDrawHeaderTimeLine(value); }
+		}
+
+		event _IPMGanttEvents_OnDrawNodeEventHandler _IPMGanttEvents_Event.OnDrawNode
+		{
+			add { add_OnDrawNode(value); }
+			remove { remove_OnDrawNode(value); }
+		}
+
+		event _IPMGanttEvents_OnDrawNodeSpriteEventHandler _IPMGanttEvents_Event.OnDrawNodeSprite
+		{
+			add { add_OnDrawNodeSprite(value); }
+			remove { remove_OnDrawNodeSprite(value); }
+		}
+
+		event _IPMGanttEvents_OnDrawLogicLineEventHandler _IPMGanttEvents_Event.OnDrawLogicLine
+		{
+			add { add_OnDrawLogicLine(value); }
+			remove { remove_OnDrawLogicLine(value); }
+		}
+
+		event _IPMGanttEvents_OnLButtonDownEventHandler _IPMGanttEvents_Event.OnLButtonDown
+		{
+			add { add_OnLButtonDown(value); }
+			remove { remove_OnLButtonDown(value); }
+		}
+
+		event _IPMGanttEvents_OnLButtonDblClkEventHandler _IPMGanttEvents_Event.OnLButtonDblClk
+		{
+			add { add_OnLButtonDblClk(value); }
+			remove { remove_OnLButtonDblClk(value); }
+		}
+
+		event _IPMGanttEvents_OnMouseMoveEventHandler _IPMGanttEvents_Event.OnMouseMove
+		{
+			add { add_OnMouseMove(value); }
+			remove { remove_OnMouseMove(value); }
+		}
+
+		event _IPMGanttEvents_OnShowTooltipEventHandler _IPMGanttEvents_Event.OnShowTooltip
+		{
+			add { add_OnShowTooltip(value); }
+			remove { remove_OnShowTooltip(value); }
+		}
+
+		event _IPMGanttEvents_OnCustomDrawEventHandler _IPMGanttEvents_Event.OnCustomDraw
+		{
+			add { add_OnCustomDraw(value); }
+			remove { remove_OnCustomDraw(value); }
+		}
+
+		event _IPMGanttEvents_OnPostDrawNodeSpriteEventHandler _IPMGanttEvents_Event.OnPostDrawNodeSprite
+		{
+			add { add_OnPostDrawNodeSprite(value); }
+			remove { remove_OnPostDrawNodeSprite(value); }
+		}
+
 		/// <summary>
 		/// The container must be the component's COM object; the cast throws InvalidCastException
 		/// if it does not implement IConnectionPointContainer. No connection point is looked up

@@ -388,6 +388,42 @@ namespace PerfectPMLib
             }
         }
 
+        event _IPMGridEvents_OnDrawNodeEventHandler _IPMGridEvents_Event.OnDrawNode
+        {
+            add { this.add_OnDrawNode(value); }
+            remove { this.remove_OnDrawNode(value); }
+        }
+
+        event _IPMGridEvents_OnStartEditNodeEventHandler _IPMGridEvents_Event.OnStartEditNode
+        {
+            add { this.add_OnStartEditNode(value); }
+            remove { this.remove_OnStartEditNode(value); }
+        }
+
+        event _IPMGridEvents_OnEndEditNodeEventHandler _IPMGridEvents_Event.OnEndEditNode
+        {
+            add { this.add_OnEndEditNode(value); }
+            remove { this.remove_OnEndEditNode(value); }
+        }
+
+        event _IPMGridEvents_OnDrawHeaderColEventHandler _IPMGridEvents_Event.OnDrawHeaderCol
+        {
+            add { this.add_OnDrawHeaderCol(value); }
+            remove { this.remove_OnDrawHeaderCol(value); }
+        }
+
+        event _IPMGridEvents_OnLButtonDownEventHandler _IPMGridEvents_Event.OnLButtonDown
+        {
+            add { this.add_OnLButtonDown(value); }
+            remove { this.remove_OnLButtonDown(value); }
+        }
+
+        event _IPMGridEvents_OnLButtonDblClkEventHandler _IPMGridEvents_Event.OnLButtonDblClk
+        {
+            add { this.add_OnLButtonDblClk(value); }
+            remove { this.remove_OnLButtonDblClk(value); }
+        }
+
         #endregion
 
 
@@ -406,6 +442,27 @@ namespace PerfectPMLib
 
 
         #region "IDisposable"
+
+        /// <summary>
+        /// Unadvises every sink still listed and releases the connection point; with nothing added
+        /// there is nothing to undo.
+        /// </summary>
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IPMGridEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+        }
 
         /// <summary>
         /// Runs the finalizer logic right away and then suppresses the finalizer, so the cleanup
