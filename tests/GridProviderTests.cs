@@ -16,8 +16,10 @@ namespace PerfectPM.Tests
             _IPMGridEvents_OnLButtonDblClkEventHandler first = (node, flag, col) => clicks += 1;
             _IPMGridEvents_OnLButtonDblClkEventHandler second = (node, flag, col) => clicks += 10;
 
+            grid.OnLButtonDblClk -= first;
             grid.OnLButtonDblClk += first;
             grid.OnLButtonDblClk += second;
+            grid.OnLButtonDblClk -= (node, flag, col) => clicks += 100;
             Assert.Equal(2, point.Sinks.Count);
             grid.LButtonDblClk(null, 0, 0);
             Assert.Equal(11, clicks);

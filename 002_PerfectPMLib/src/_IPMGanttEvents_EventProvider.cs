@@ -541,11 +541,22 @@ namespace PerfectPMLib
 		}
 
 		/// <summary>
-		/// Only suppresses finalization; sinks that are still advised stay connected and the
-		/// connection point is not released here.
+		/// Unadvises every sink still advised and releases the connection point, then suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (null != m_ConnectionPoint)
+				{
+					foreach (_IPMGanttEvents_SinkHelper tmp in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
