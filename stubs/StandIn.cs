@@ -77,7 +77,7 @@ namespace PerfectPMStubs
             points[typeof(TSource).GUID].Raise(call);
         }
 
-        protected T Get<T>(string name, object key = null)
+        protected T Get<T>(string name, object key)
         {
             object value;
             return values.TryGetValue((name, key), out value) ? (T)value : default(T);
