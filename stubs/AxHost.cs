@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Forms.AxHost, whose Mono version is an empty shell: it hosts the
-// stand-in control for its CLSID in place of an ActiveX control, with only what AxPMGrid uses.
-// AxPerfectPMLib builds against it off Windows.
+// stand-in control for its CLSID in place of an ActiveX control, with only what AxPMGrid uses, and
+// hands its window's left clicks to that control. AxPerfectPMLib builds against it off Windows.
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
@@ -39,6 +39,23 @@ namespace System.Windows.Forms
                 instance = null;
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>Hands a left-button press to the control, and the second press of a double click as the double click.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && instance is IMouseInput input)
+            {
+                if (e.Clicks == 2)
+                {
+                    input.LButtonDblClk(e.X, e.Y);
+                }
+                else
+                {
+                    input.LButtonDown(e.X, e.Y);
+                }
+            }
+            base.OnMouseDown(e);
         }
 
         public object GetOcx()

@@ -1,14 +1,16 @@
 // Stand-in for the native grid control (the CLSID of PMGridClass), which this machine cannot
 // load. It keeps what is set on it and gives it back; UpdateWindow raises the draw events in
-// place of drawing, and the mouse and keyboard of a user are its methods LButtonDown,
-// LButtonDblClk and EditCell.
+// place of drawing. A left click or double click on the AxPMGrid comes in as IMouseInput at a
+// point; the mouse and keyboard of a user are also its methods LButtonDown, LButtonDblClk and
+// EditCell.
+using System;
 using System.Runtime.InteropServices;
 using PerfectPMLib;
 
 namespace PerfectPMStubs
 {
     [Guid("4D4B9D86-AFF3-45DD-A2EA-5D29DCF4ACFC")]
-    public class Grid : StandIn, PMGrid
+    public class Grid : StandIn, PMGrid, IMouseInput
     {
         public const int RowHeight = 20;
 
@@ -107,6 +109,34 @@ namespace PerfectPMStubs
         public void LButtonDblClk(PMNode node, tagPMHitGridFlag hitFlag, int hitCol)
         {
             Raise<_IPMGridEvents>(sink => sink.OnLButtonDblClk(node, hitFlag, hitCol));
+        }
+
+        void IMouseInput.LButtonDown(int x, int y) => Hit(x, y, LButtonDown);
+
+        void IMouseInput.LButtonDblClk(int x, int y) => Hit(x, y, LButtonDblClk);
+
+        /// <summary>
+        /// Finds what is at (x, y) as UpdateWindow lays it out: row 0 is the header, row n the n-th
+        /// visible node, the column the header's CheckHit gives. Only a node's row is pressed.
+        /// </summary>
+        void Hit(int x, int y, Action<PMNode, tagPMHitGridFlag, int> press)
+        {
+            PMNode node = null;
+            for (int row = y / RowHeight; row > 0 && PMDocument != null; row--)
+            {
+                node = PMDocument.GetNextIndexNode(node);
+                if (node == null)
+                {
+                    return;
+                }
+            }
+            if (node != null)
+            {
+                uint hitCode = 0;
+                int hitCol = 0;
+                PMGridHeader.CheckHit(x, ref hitCode, ref hitCol);
+                press(node, (tagPMHitGridFlag)hitCode, hitCol);
+            }
         }
 
         /// <summary>The user edits a cell: OnStartEditNode, then OnEndEditNode with the text typed.</summary>
