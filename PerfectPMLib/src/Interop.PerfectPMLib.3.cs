@@ -15,17 +15,17 @@ namespace PerfectPMLib
   [ComImport]
   [Guid("F1649319-F29F-4490-8F04-C583263E2ACF")]
   [ComSourceInterfaces("PerfectPMLib._IPMGanttEvents\0\0")]
-  [TypeLibType((short) 34)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
   [ClassInterface(ClassInterfaceType.None)]
   public class PMGanttClass : IPMGantt, PMGantt, _IPMGanttEvents_Event
   {
     /// <summary>
-    /// Hidden from type-library browsers by TypeLibFunc 64. The pointer arrives in a 32-bit int
-    /// passed by ref, so on a 64-bit process it cannot hold a full native address.
+    /// Hidden from type-library browsers by TypeLibFuncFlags.FHidden. The pointer arrives in a
+    /// 32-bit int passed by ref, so on a 64-bit process it cannot hold a full native address.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1)]
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     public virtual extern void GetThisPtr([In] ref int pThis);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
@@ -129,7 +129,7 @@ namespace PerfectPMLib
 
   [ComImport]
   [ClassInterface(ClassInterfaceType.None)]
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [Guid("CFA2EF03-8509-4C4D-9FEC-FA2ED0241690")]
   public class PMGraphicsPathClass : IPMGraphicsPath, PMGraphicsPath
   {
@@ -138,7 +138,7 @@ namespace PerfectPMLib
     /// returned address.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [DispId(1)]
     public virtual extern void GetThisPtr([In] ref int pThis);
 
@@ -166,11 +166,11 @@ namespace PerfectPMLib
   [ComImport]
   [ClassInterface(ClassInterfaceType.None)]
   [ComSourceInterfaces("PerfectPMLib._IPMGridEvents\0\0")]
-  [TypeLibType((short) 34)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
   [Guid("4D4B9D86-AFF3-45DD-A2EA-5D29DCF4ACFC")]
   public class PMGridClass : IPMGrid, PMGrid, _IPMGridEvents_Event
   {
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [DispId(1)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetThisPtr([In] ref int pThis);
@@ -309,12 +309,12 @@ namespace PerfectPMLib
   }
 
   [ClassInterface(ClassInterfaceType.None)]
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [ComImport]
   [Guid("1A1DDF47-2C82-4026-91C3-860C8132F4B8")]
   public class PMGridColInfoClass : IPMGridColInfo, PMGridColInfo
   {
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1)]
     public virtual extern void GetThisPtr([In] ref int pThis);
@@ -323,11 +323,11 @@ namespace PerfectPMLib
   [ComImport]
   [ClassInterface(ClassInterfaceType.None)]
   [Guid("04914B98-5CC1-4CB8-9314-D03076B9925E")]
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   public class PMNodeClass : IPMNode, PMNode
   {
     [DispId(1)]
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetThisPtr([In] ref int pThis);
 
@@ -355,48 +355,48 @@ namespace PerfectPMLib
 
   [ClassInterface(ClassInterfaceType.None)]
   [Guid("D5874F31-09AE-4166-84D8-4FC78E4CAEE2")]
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [ComImport]
   public class PMPenClass : IPMPen, PMPen
   {
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [DispId(1)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetThisPtr([In] ref int pThis);
   }
 
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [ClassInterface(ClassInterfaceType.None)]
   [Guid("31FE0C2E-249A-4FC8-964D-9C2F8FF06585")]
   [ComImport]
   public class PMRectClass : IPMRect, PMRect
   {
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [DispId(1)]
     public virtual extern void GetThisPtr([In] ref int pThis);
   }
 
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [Guid("1636BE2C-BD90-4B91-9569-2B4108A8919D")]
   [ClassInterface(ClassInterfaceType.None)]
   [ComImport]
   public class PMSpriteClass : IPMSprite, PMSprite
   {
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [DispId(1)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetThisPtr([In] ref int pThis);
   }
 
   [ClassInterface(ClassInterfaceType.None)]
-  [TypeLibType((short) 2)]
+  [TypeLibType(TypeLibTypeFlags.FCanCreate)]
   [Guid("E6DF72CD-E9F3-4590-A6D3-7B9794D2C27A")]
   [ComImport]
   public class PMValueStorageClass : IPMValueStorage, PMValueStorage
   {
     [DispId(1)]
-    [TypeLibFunc((short) 64)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void GetThisPtr([In] ref int pThis);
   }
@@ -438,7 +438,7 @@ namespace PerfectPMLib
   /// </summary>
   [ComImport]
   [Guid("00000504-0000-0010-8000-00AA006D2EA4")]
-  [TypeLibType((short) 4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   public interface Properties : _Collection
   {
     [DispId(1610743808)]
@@ -451,7 +451,7 @@ namespace PerfectPMLib
     [DispId(-4)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-    [TypeLibFunc((short) 1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     IEnumerator GetEnumerator();
 
     [DispId(1610743810)]
@@ -471,7 +471,7 @@ namespace PerfectPMLib
   /// </summary>
   [ComImport]
   [DefaultMember("Value")]
-  [TypeLibType((short) 4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [Guid("00000503-0000-0010-8000-00AA006D2EA4")]
   public interface Property
   {
