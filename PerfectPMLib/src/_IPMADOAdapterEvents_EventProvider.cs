@@ -28,7 +28,6 @@ namespace PerfectPMLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid iid_tmp = new Guid(new byte[] 
             {
                 0x8b,
@@ -50,8 +49,7 @@ namespace PerfectPMLib
             });
             // If the container does not support this interface, FindConnectionPoint fails and the
             // connection point stays unset.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

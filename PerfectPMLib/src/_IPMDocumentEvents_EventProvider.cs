@@ -30,7 +30,6 @@ namespace PerfectPMLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid iid_tmp = new Guid(new byte[] 
             {
                 0xBC,
@@ -50,8 +49,7 @@ namespace PerfectPMLib
                 0x6B,
                 0
             });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -67,14 +65,12 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMDocumentEvents_SinkHelper _IPMDocumentEvents_SinkHelper = new _IPMDocumentEvents_SinkHelper();
-                int cookie = 0;
+                _IPMDocumentEvents_SinkHelper helper = new _IPMDocumentEvents_SinkHelper();
                 // Advise comes before the helper is stored, so a failed advise leaves no helper
                 // without a cookie in the list.
-                this.m_ConnectionPoint.Advise(_IPMDocumentEvents_SinkHelper, out cookie);
-                _IPMDocumentEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMDocumentEvents_SinkHelper.m_OnIterateTreeNodeRecursiveDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMDocumentEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnIterateTreeNodeRecursiveDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
@@ -124,12 +120,10 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMDocumentEvents_SinkHelper _IPMDocumentEvents_SinkHelper = new _IPMDocumentEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IPMDocumentEvents_SinkHelper, out cookie);
-                _IPMDocumentEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMDocumentEvents_SinkHelper.m_OnNodeSelectChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMDocumentEvents_SinkHelper);
+                _IPMDocumentEvents_SinkHelper helper = new _IPMDocumentEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnNodeSelectChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 

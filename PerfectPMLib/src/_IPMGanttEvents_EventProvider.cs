@@ -24,12 +24,10 @@ namespace PerfectPMLib
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint tempConnectionPoint = null;
 			// Interface identifier of the event interface the component raises;
 			// FindConnectionPoint must be given this exact value.
 			Guid tmpIID = new Guid(0x1C745C1E, 0xAA7E, 0x4FEE, 0x9D, 0xE3, 0x09, 0x23, 0xED, 0xD7, 0xD7, 0x1C);
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tempConnectionPoint);
-			m_ConnectionPoint = tempConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -41,16 +39,14 @@ namespace PerfectPMLib
 				// null, so this check also re-initializes for a later subscription.
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
 				// Advise comes before the handler is stored, so if Advise throws, nothing is added
 				// to the list and no cookie is kept.
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				// Adding the same handler twice creates two sinks, so the handler runs twice per
 				// event until it is removed twice.
-				tmp.m_OnDrawHeaderTimeLineDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				helper.m_OnDrawHeaderTimeLineDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -65,16 +61,16 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
 						// Only the first sink holding an equal delegate is removed; a handler
 						// added twice needs two removals. Sinks for other events are skipped
 						// because their field for this event is null.
-						if ((null != tmp.m_OnDrawHeaderTimeLineDelegate) && tmp.m_OnDrawHeaderTimeLineDelegate.Equals(handler))
+						if ((null != helper.m_OnDrawHeaderTimeLineDelegate) && helper.m_OnDrawHeaderTimeLineDelegate.Equals(handler))
 						{
 							// Removal from the list comes first; if Unadvise then throws, the sink
 							// is already out of the list.
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							// helperSize is the count before removal, so a value of 1 means this
 							// was the last sink of any event type. Example: with one sink,
 							// helperSize is 1, the list becomes empty and the connection point is
@@ -103,12 +99,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnDrawNodeDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnDrawNodeDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -121,11 +115,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnDrawNodeDelegate) && tmp.m_OnDrawNodeDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnDrawNodeDelegate) && helper.m_OnDrawNodeDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -145,12 +139,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnDrawNodeSpriteDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnDrawNodeSpriteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -163,11 +155,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnDrawNodeSpriteDelegate) && tmp.m_OnDrawNodeSpriteDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnDrawNodeSpriteDelegate) && helper.m_OnDrawNodeSpriteDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -187,12 +179,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnDrawLogicLineDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnDrawLogicLineDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -205,11 +195,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnDrawLogicLineDelegate) && tmp.m_OnDrawLogicLineDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnDrawLogicLineDelegate) && helper.m_OnDrawLogicLineDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -228,12 +218,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnLButtonDownDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnLButtonDownDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -246,11 +234,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnLButtonDownDelegate) && tmp.m_OnLButtonDownDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnLButtonDownDelegate) && helper.m_OnLButtonDownDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -269,12 +257,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnLButtonDblClkDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnLButtonDblClkDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -287,11 +273,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnLButtonDblClkDelegate) && tmp.m_OnLButtonDblClkDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnLButtonDblClkDelegate) && helper.m_OnLButtonDblClkDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -311,12 +297,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnMouseMoveDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnMouseMoveDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -329,11 +313,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnMouseMoveDelegate) && tmp.m_OnMouseMoveDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnMouseMoveDelegate) && helper.m_OnMouseMoveDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -352,12 +336,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnShowTooltipDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnShowTooltipDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -370,11 +352,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnShowTooltipDelegate) && tmp.m_OnShowTooltipDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnShowTooltipDelegate) && helper.m_OnShowTooltipDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -393,12 +375,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnCustomDrawDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnCustomDrawDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -411,11 +391,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnCustomDrawDelegate) && tmp.m_OnCustomDrawDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnCustomDrawDelegate) && helper.m_OnCustomDrawDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -434,12 +414,10 @@ namespace PerfectPMLib
 			{
 				if (null == m_ConnectionPoint)
 					Init();
-				_IPMGanttEvents_SinkHelper tmp = new _IPMGanttEvents_SinkHelper();
-				int cookie;
-				m_ConnectionPoint.Advise(tmp, out cookie);
-				tmp.m_dwCookie = cookie;
-				tmp.m_OnPostDrawNodeSpriteDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IPMGanttEvents_SinkHelper helper = new _IPMGanttEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_OnPostDrawNodeSpriteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -452,11 +430,11 @@ namespace PerfectPMLib
 					int helperSize = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < helperSize; i++)
 					{
-						_IPMGanttEvents_SinkHelper tmp = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if ((null != tmp.m_OnPostDrawNodeSpriteDelegate) && tmp.m_OnPostDrawNodeSpriteDelegate.Equals(handler))
+						_IPMGanttEvents_SinkHelper helper = (_IPMGanttEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if ((null != helper.m_OnPostDrawNodeSpriteDelegate) && helper.m_OnPostDrawNodeSpriteDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (helperSize <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -550,8 +528,8 @@ namespace PerfectPMLib
 			{
 				if (null != m_ConnectionPoint)
 				{
-					foreach (_IPMGanttEvents_SinkHelper tmp in m_aEventSinkHelpers)
-						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+					foreach (_IPMGanttEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 					m_aEventSinkHelpers = null;

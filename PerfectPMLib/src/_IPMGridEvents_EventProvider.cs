@@ -38,7 +38,6 @@ namespace PerfectPMLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
             Guid iid_tmp = new Guid(new byte[] 
             {
                 0x92,
@@ -60,8 +59,7 @@ namespace PerfectPMLib
             });
             // The container returns the connection point for the outgoing grid event interface
             // identified by this id.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out tmp);
-            this.m_ConnectionPoint = (IConnectionPoint) tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -77,16 +75,14 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMGridEvents_SinkHelper _IPMGridEvents_SinkHelper = new _IPMGridEvents_SinkHelper();
-                int cookie = 0;
+                _IPMGridEvents_SinkHelper helper = new _IPMGridEvents_SinkHelper();
                 // Advise runs before the helper is stored, so if it throws, the list holds no
                 // helper without a cookie.
-                this.m_ConnectionPoint.Advise(_IPMGridEvents_SinkHelper, out cookie);
-                _IPMGridEvents_SinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // Each helper carries only one delegate; the grid may call its other event
                 // methods, and for those the helper has no handler set.
-                _IPMGridEvents_SinkHelper.m_OnDrawNodeDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMGridEvents_SinkHelper);
+                helper.m_OnDrawNodeDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
@@ -144,12 +140,10 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMGridEvents_SinkHelper _IPMGridEvents_SinkHelper = new _IPMGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IPMGridEvents_SinkHelper, out cookie);
-                _IPMGridEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMGridEvents_SinkHelper.m_OnStartEditNodeDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMGridEvents_SinkHelper);
+                _IPMGridEvents_SinkHelper helper = new _IPMGridEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnStartEditNodeDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
@@ -195,12 +189,10 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMGridEvents_SinkHelper _IPMGridEvents_SinkHelper = new _IPMGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IPMGridEvents_SinkHelper, out cookie);
-                _IPMGridEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMGridEvents_SinkHelper.m_OnEndEditNodeDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMGridEvents_SinkHelper);
+                _IPMGridEvents_SinkHelper helper = new _IPMGridEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnEndEditNodeDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
@@ -246,12 +238,10 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMGridEvents_SinkHelper _IPMGridEvents_SinkHelper = new _IPMGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IPMGridEvents_SinkHelper, out cookie);
-                _IPMGridEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMGridEvents_SinkHelper.m_OnDrawHeaderColDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMGridEvents_SinkHelper);
+                _IPMGridEvents_SinkHelper helper = new _IPMGridEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnDrawHeaderColDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
@@ -297,12 +287,10 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMGridEvents_SinkHelper _IPMGridEvents_SinkHelper = new _IPMGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IPMGridEvents_SinkHelper, out cookie);
-                _IPMGridEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMGridEvents_SinkHelper.m_OnLButtonDownDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMGridEvents_SinkHelper);
+                _IPMGridEvents_SinkHelper helper = new _IPMGridEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnLButtonDownDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
@@ -348,12 +336,10 @@ namespace PerfectPMLib
                 {
                     this.Init();
                 }
-                _IPMGridEvents_SinkHelper _IPMGridEvents_SinkHelper = new _IPMGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IPMGridEvents_SinkHelper, out cookie);
-                _IPMGridEvents_SinkHelper.m_dwCookie = cookie;
-                _IPMGridEvents_SinkHelper.m_OnLButtonDblClkDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IPMGridEvents_SinkHelper);
+                _IPMGridEvents_SinkHelper helper = new _IPMGridEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_OnLButtonDblClkDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
         }
 
