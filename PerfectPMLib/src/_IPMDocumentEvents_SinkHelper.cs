@@ -24,13 +24,13 @@ namespace PerfectPMLib
         /// </summary>
         public int m_dwCookie;
 
-        public void OnIterateTreeNodeRecursive(PMNode newNode, string newNodeKey)
+        public void OnIterateTreeNodeRecursive(PMNode pINode, string bstrReason)
         {
             // The null check lets a helper made for one event ignore calls for the other without
             // throwing.
             if (m_OnIterateTreeNodeRecursiveDelegate != null)
             {
-                this.m_OnIterateTreeNodeRecursiveDelegate(newNode, newNodeKey);
+                this.m_OnIterateTreeNodeRecursiveDelegate(pINode, bstrReason);
             }
         }
 

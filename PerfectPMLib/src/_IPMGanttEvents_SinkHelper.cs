@@ -41,60 +41,60 @@ namespace PerfectPMLib
 		{
 			// A sink whose delegate for this event is null ignores the call, which is normal
 			// because each sink carries only one handler.
-			if (null != m_OnDrawHeaderTimeLineDelegate) m_OnDrawHeaderTimeLineDelegate(lVal,lViewType,Display,ModifiedRect,DefaultDraw,ParameterList,UserData);;
+			if (null != m_OnDrawHeaderTimeLineDelegate) m_OnDrawHeaderTimeLineDelegate(lVal,lViewType,Display,ModifiedRect,DefaultDraw,ParameterList,UserData);
 		}
 
 
 		public void OnDrawNode(PMNode Node, PMDisplay Display, PMRect ModifiedRect, bool DefaultDraw)
 		{
-			if (null != m_OnDrawNodeDelegate) m_OnDrawNodeDelegate(Node,Display,ModifiedRect,DefaultDraw);;
+			if (null != m_OnDrawNodeDelegate) m_OnDrawNodeDelegate(Node,Display,ModifiedRect,DefaultDraw);
 		}
 
 
 		public void OnDrawNodeSprite(PMNode Node, PMSprite Sprite, PMDisplay Display, PMRect SpriteRect, bool DefaultDraw, PMValueStorage UserData)
 		{
-			if (null != m_OnDrawNodeSpriteDelegate) m_OnDrawNodeSpriteDelegate(Node,Sprite,Display,SpriteRect,DefaultDraw,UserData);;
+			if (null != m_OnDrawNodeSpriteDelegate) m_OnDrawNodeSpriteDelegate(Node,Sprite,Display,SpriteRect,DefaultDraw,UserData);
 		}
 
 
 		public void OnDrawLogicLine(PMNode Node, PMSprite Sprite, PMNode DestNode, PMSprite DestSprite, tagPMGanttLogicLineType nLogicLineType, bool bDefaultDraw, PMColor lpColor)
 		{
-			if (null != m_OnDrawLogicLineDelegate) m_OnDrawLogicLineDelegate(Node,Sprite,DestNode,DestSprite,nLogicLineType,bDefaultDraw,lpColor);;
+			if (null != m_OnDrawLogicLineDelegate) m_OnDrawLogicLineDelegate(Node,Sprite,DestNode,DestSprite,nLogicLineType,bDefaultDraw,lpColor);
 		}
 
-		public void OnLButtonDown(PMNode Node, tagPMHitGanttSpriteFlag HitFlag, string Buffer)
+		public void OnLButtonDown(PMNode Node, tagPMHitGanttSpriteFlag HitFlag, string hitSprite)
 		{
-			if (null != m_OnLButtonDownDelegate) m_OnLButtonDownDelegate(Node,HitFlag,Buffer);;
-		}
-
-
-		public void OnLButtonDblClk(PMNode Node, tagPMHitGanttSpriteFlag HitFlag, string Buffer)
-		{
-			if (null != m_OnLButtonDblClkDelegate) m_OnLButtonDblClkDelegate(Node,HitFlag,Buffer);;
+			if (null != m_OnLButtonDownDelegate) m_OnLButtonDownDelegate(Node,HitFlag,hitSprite);
 		}
 
 
-		public void OnMouseMove(PMNode Node, tagPMHitGanttSpriteFlag HitFlag, string Buffer)
+		public void OnLButtonDblClk(PMNode Node, tagPMHitGanttSpriteFlag HitFlag, string hitSprite)
 		{
-			if (null != m_OnMouseMoveDelegate) m_OnMouseMoveDelegate(Node,HitFlag,Buffer);;
+			if (null != m_OnLButtonDblClkDelegate) m_OnLButtonDblClkDelegate(Node,HitFlag,hitSprite);
 		}
 
 
-		public void OnShowTooltip(PMNode Node, int dwFlags)
+		public void OnMouseMove(PMNode Node, tagPMHitGanttSpriteFlag HitFlag, string hitSprite)
 		{
-			if (null != m_OnShowTooltipDelegate) m_OnShowTooltipDelegate(Node,dwFlags);;
+			if (null != m_OnMouseMoveDelegate) m_OnMouseMoveDelegate(Node,HitFlag,hitSprite);
+		}
+
+
+		public void OnShowTooltip(PMNode Node, int nSpriteIndex)
+		{
+			if (null != m_OnShowTooltipDelegate) m_OnShowTooltipDelegate(Node,nSpriteIndex);
 		}
 
 
 		public void OnCustomDraw(PMDisplay Display, PMRect ClientRect)
 		{
-			if (null != m_OnCustomDrawDelegate) m_OnCustomDrawDelegate(Display,ClientRect);;
+			if (null != m_OnCustomDrawDelegate) m_OnCustomDrawDelegate(Display,ClientRect);
 		}
 
 
 		public void OnPostDrawNodeSprite(PMNode Node, PMSprite Sprite, PMDisplay Display, PMRect SpriteRect, bool DefaultDraw)
 		{
-			if (null != m_OnPostDrawNodeSpriteDelegate) m_OnPostDrawNodeSpriteDelegate(Node,Sprite,Display,SpriteRect,DefaultDraw);;
+			if (null != m_OnPostDrawNodeSpriteDelegate) m_OnPostDrawNodeSpriteDelegate(Node,Sprite,Display,SpriteRect,DefaultDraw);
 		}
 
 		/// <summary>

@@ -27,41 +27,41 @@ namespace PerfectPMLib
 		/// </summary>
 		public int	m_dwCookie;
 
-		public void OnDrawNode(PMNode Node, string Key, PMDisplay Display, PMRect ModifiedRect, bool DefaultDraw, PMValueStorage ParameterList, PMValueStorage UserData)
+		public void OnDrawNode(PMNode pINode, string bstrColID, PMDisplay pIDisplay, PMRect pIRect, bool bPrint, PMValueStorage pITextOut, PMValueStorage pIHandled)
 		{
-			if (null != m_OnDrawNodeDelegate) m_OnDrawNodeDelegate(Node,Key,Display,ModifiedRect,DefaultDraw,ParameterList,UserData);;
+			if (null != m_OnDrawNodeDelegate) m_OnDrawNodeDelegate(pINode,bstrColID,pIDisplay,pIRect,bPrint,pITextOut,pIHandled);
 		}
 
 
-		public void OnStartEditNode(PMNode Node, string Key, PMValueStorage Value, PMValueStorage Combo)
+		public void OnStartEditNode(PMNode pINode, string bstrColID, PMValueStorage pITextOut, PMValueStorage pICanEdit)
 		{
-			// Value and Combo are passed through unchanged to the handler, so any changes the
-			// handler makes to them are made on the component's own objects.
-			if (null != m_OnStartEditNodeDelegate) m_OnStartEditNodeDelegate(Node,Key,Value,Combo);;
+			// pITextOut and pICanEdit are passed through unchanged to the handler, so any changes
+			// the handler makes to them are made on the component's own objects.
+			if (null != m_OnStartEditNodeDelegate) m_OnStartEditNodeDelegate(pINode,bstrColID,pITextOut,pICanEdit);
 		}
 
 
-		public void OnEndEditNode(PMNode Node, string Key, PMValueStorage Value)
+		public void OnEndEditNode(PMNode pINode, string bstrColID, PMValueStorage pITextInput)
 		{
-			if (null != m_OnEndEditNodeDelegate) m_OnEndEditNodeDelegate(Node,Key,Value);;
+			if (null != m_OnEndEditNodeDelegate) m_OnEndEditNodeDelegate(pINode,bstrColID,pITextInput);
 		}
 
 
-		public void OnDrawHeaderCol(string Key, PMDisplay Display, PMRect ModifiedRect, bool DefaultDraw)
+		public void OnDrawHeaderCol(string bstrColID, PMDisplay pIDisplay, PMRect pIRect, bool bPrint)
 		{
-			if (null != m_OnDrawHeaderColDelegate) m_OnDrawHeaderColDelegate(Key,Display,ModifiedRect,DefaultDraw);;
+			if (null != m_OnDrawHeaderColDelegate) m_OnDrawHeaderColDelegate(bstrColID,pIDisplay,pIRect,bPrint);
 		}
 
 
-		public void OnLButtonDown(PMNode Node, tagPMHitGridFlag HitFlag, int lKey)
+		public void OnLButtonDown(PMNode pINode, tagPMHitGridFlag hitFlag, int hitCol)
 		{
-			if (null != m_OnLButtonDownDelegate) m_OnLButtonDownDelegate(Node,HitFlag,lKey);;
+			if (null != m_OnLButtonDownDelegate) m_OnLButtonDownDelegate(pINode,hitFlag,hitCol);
 		}
 
 
-		public void OnLButtonDblClk(PMNode Node, tagPMHitGridFlag HitFlag, int lKey)
+		public void OnLButtonDblClk(PMNode pINode, tagPMHitGridFlag hitFlag, int hitCol)
 		{
-			if (null != m_OnLButtonDblClkDelegate) m_OnLButtonDblClkDelegate(Node,HitFlag,lKey);;
+			if (null != m_OnLButtonDblClkDelegate) m_OnLButtonDblClkDelegate(pINode,hitFlag,hitCol);
 		}
 
 		/// <summary>
