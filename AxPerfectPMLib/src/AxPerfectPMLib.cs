@@ -536,8 +536,7 @@ namespace AxPerfectPMLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LevelFillColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint p = this.ocx.get_LevelFillColor(nLevel, clrPos);
-            return GetColorFromOleColor(p);
+            return GetColorFromOleColor(this.ocx.get_LevelFillColor(nLevel, clrPos));
         }
         
         /// <summary>
@@ -559,8 +558,7 @@ namespace AxPerfectPMLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LevelTextColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint p = this.ocx.get_LevelTextColor(nLevel);
-            return GetColorFromOleColor(p);
+            return GetColorFromOleColor(this.ocx.get_LevelTextColor(nLevel));
         }
         
         /// <summary>
@@ -584,8 +582,7 @@ namespace AxPerfectPMLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LevelFontFamily", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string p = this.ocx.get_LevelFontFamily(nLevel);
-            return p;
+            return this.ocx.get_LevelFontFamily(nLevel);
         }
         
         public virtual void set_LevelFontFamily(short nLevel, string pVal)
@@ -603,8 +600,7 @@ namespace AxPerfectPMLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LevelFontSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short p = this.ocx.get_LevelFontSize(nLevel);
-            return p;
+            return this.ocx.get_LevelFontSize(nLevel);
         }
         
         public virtual void set_LevelFontSize(short nLevel, short pVal)
@@ -622,8 +618,7 @@ namespace AxPerfectPMLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LevelFontStyle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            tagPMFontStyle p = this.ocx.get_LevelFontStyle(nLevel);
-            return p;
+            return this.ocx.get_LevelFontStyle(nLevel);
         }
         
         public virtual void set_LevelFontStyle(short nLevel, tagPMFontStyle pVal)
@@ -641,8 +636,7 @@ namespace AxPerfectPMLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_GeneralFillColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            uint p = this.ocx.get_GeneralFillColor(clrPos);
-            return GetColorFromOleColor(p);
+            return GetColorFromOleColor(this.ocx.get_GeneralFillColor(clrPos));
         }
         
         /// <summary>
